@@ -1,0 +1,18 @@
+// Stand-in for the Unity engine's UnityEngine.Vector3, so that the code builds and runs outside Unity.
+// It holds only what the code calls: the components x, y, z and the (x, y, z) constructor.
+namespace UnityEngine
+{
+    public struct Vector3
+    {
+        public float x;
+        public float y;
+        public float z;
+
+        public Vector3(float x, float y, float z)
+        {
+            this.x = x;
+            this.y = y;
+            this.z = z;
+        }
+    }
+}
