@@ -51,13 +51,6 @@ public class BombSystemTests
 
 public class BuoyancyTests
 {
-    static Vector3 Force(bool volumebuoyancy, float volume, float buoyancyForce, float hight)
-    {
-        Buoyancy buoyancy = new Buoyancy();
-        buoyancy.BuoyancyDataWrite(volumebuoyancy, volume, buoyancyForce);
-        return buoyancy.Force(hight);
-    }
-
     [Theory]
     [InlineData(true, 2, 7, -1, 20)]
     [InlineData(false, 2, 7, -1, 7)]
@@ -65,7 +58,9 @@ public class BuoyancyTests
     [InlineData(true, 2, 7, 1, 0)]
     public void GivesTheUpwardForce(bool volumebuoyancy, float volume, float buoyancyForce, float hight, float up)
     {
-        Vector3 f = Force(volumebuoyancy, volume, buoyancyForce, hight);
+        Buoyancy buoyancy = new Buoyancy();
+        buoyancy.BuoyancyDataWrite(volumebuoyancy, volume, buoyancyForce);
+        Vector3 f = buoyancy.Force(hight);
         Assert.Equal((0f, up, 0f), (f.x, f.y, f.z));
     }
 
