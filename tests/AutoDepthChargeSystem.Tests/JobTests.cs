@@ -54,7 +54,7 @@ public class BuoyancyTests
     [Theory]
     [InlineData(true, 2, 7, -1, 20)]
     [InlineData(false, 2, 7, -1, 7)]
-    [InlineData(false, -1, 7, -1, 0)]
+    [InlineData(false, 2, -1, -1, 0)]
     [InlineData(true, 2, 7, 1, 0)]
     public void GivesTheUpwardForce(bool volumebuoyancy, float volume, float buoyancyForce, float hight, float up)
     {

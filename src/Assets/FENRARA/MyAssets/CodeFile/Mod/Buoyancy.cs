@@ -106,7 +106,7 @@ namespace AutoDepthChargeSystem
                     return new Vector3(0, this.Data.volume * 10, 0);
                 else
                 {
-                    if (this.Data.volume == -1)
+                    if (this.Data.buoyancyForce == -1)
                         return new Vector3(0, 0, 0);
                     else
                         return new Vector3(0, this.Data.buoyancyForce, 0);
