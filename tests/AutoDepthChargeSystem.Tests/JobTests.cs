@@ -43,8 +43,8 @@ public class BombSystemTests
     {
         BombSystem bomb = new BombSystem();
         bomb.ChargeDataWrite(-1, 20);
-        int r = bomb.ran();
-        Assert.InRange(r, 0, 4);
+        int error = bomb.ran();
+        Assert.InRange(error, 0, 4);
         Assert.False(bomb.Bomb(-15));
     }
 }
@@ -60,8 +60,8 @@ public class BuoyancyTests
     {
         Buoyancy buoyancy = new Buoyancy();
         buoyancy.BuoyancyDataWrite(volumebuoyancy, volume, buoyancyForce);
-        Vector3 f = buoyancy.Force(hight);
-        Assert.Equal((0f, up, 0f), (f.x, f.y, f.z));
+        Vector3 force = buoyancy.Force(hight);
+        Assert.Equal((0f, up, 0f), (force.x, force.y, force.z));
     }
 
     [Fact]

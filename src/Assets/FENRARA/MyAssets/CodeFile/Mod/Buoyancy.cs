@@ -57,13 +57,13 @@ namespace AutoDepthChargeSystem
             this.Data.autoDestroyDepth = autoDestroyDepth;
         }
 
-        private int r;
+        private int randomError;
 
         public int ran()
         {
-            System.Random ran = new System.Random();
-            r = ran.Next(0, this.Data.errorRange);
-            return r;
+            System.Random random = new System.Random();
+            randomError = random.Next(0, this.Data.errorRange);
+            return randomError;
         }
 
         public bool Bomb(float hight)
@@ -72,7 +72,7 @@ namespace AutoDepthChargeSystem
             {
                 if (this.Data.autoDestroyDepth != 0)
                 {
-                    if (Math.Abs(hight) > Math.Abs(this.Data.autoDestroyDepth) - r || Math.Abs(hight) > Math.Abs(this.Data.autoDestroyDepth) + this.Data.errorRange)
+                    if (Math.Abs(hight) > Math.Abs(this.Data.autoDestroyDepth) - randomError || Math.Abs(hight) > Math.Abs(this.Data.autoDestroyDepth) + this.Data.errorRange)
                         return true;
                     else
                         return false;
